@@ -8,11 +8,7 @@ using System.Threading;
 using System.Web;
 using System.Drawing.Imaging;
 using Newtonsoft.Json;
-using Winista.HtmlParser;
-using Winista.HtmlParser.Filters;
-using Winista.HtmlParser.Nodes;
 using System.Net.Mail;
-using Utility.Http;
 using Microsoft.Win32;
 using MutualClickClient.Server;
 
