@@ -61,30 +61,16 @@ namespace MutualClickClient.Tests
 
         /// <summary>
         /// Runs act and returns the text of the message box that it shows (null if none), closing
-        /// the box from a WinForms timer.
+        /// the box.
         /// </summary>
         protected static string AlertOf(Action act)
         {
             string text = null;
-            using (Timer timer = new Timer())
+            WhenShown(form => form.GetType().Name == "MessageBoxForm", form =>
             {
-                timer.Interval = 50;
-                timer.Tick += delegate
-                {
-                    foreach (Form form in Application.OpenForms)
-                    {
-                        if (form.GetType().Name == "MessageBoxForm")
-                        {
-                            timer.Stop();
-                            text = (string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                            form.Close();
-                            break;
-                        }
-                    }
-                };
-                timer.Start();
-                act();
-            }
+                text = (string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                form.Close();
+            }, act);
             return text;
         }
 
@@ -93,6 +79,14 @@ namespace MutualClickClient.Tests
         /// </summary>
         protected static void WhenShown<T>(Action<T> handle, Action act) where T : Form
         {
+            WhenShown(form => form is T && form.Visible, form => handle((T)form), act);
+        }
+
+        /// <summary>
+        /// Runs act, and from a WinForms timer handle on the first open form that matches, once.
+        /// </summary>
+        private static void WhenShown(Func<Form, bool> match, Action<Form> handle, Action act)
+        {
             using (Timer timer = new Timer())
             {
                 timer.Interval = 50;
@@ -100,10 +94,10 @@ namespace MutualClickClient.Tests
                 {
                     foreach (Form form in Application.OpenForms)
                     {
-                        if (form is T && form.Visible)
+                        if (match(form))
                         {
                             timer.Stop();
-                            handle((T)form);
+                            handle(form);
                             break;
                         }
                     }
