@@ -222,7 +222,7 @@ namespace MutualClickClient
         private void SaveUserInfo()
         {
             AppConfig.Instance.userName = txt_user.Text;
-            AppConfig.Instance.password = EncryptHelper.DESEncrypt(txt_password.Text);
+            AppConfig.Instance.password = chk_saveUserInfo.Checked ? EncryptHelper.DESEncrypt(txt_password.Text) : "";
             AppConfig.Instance.saveUserInfo = chk_saveUserInfo.Checked;
             AppConfig.Instance.isOem = cbx_isOem.Checked;
             AppConfig.Instance.Save();
@@ -232,6 +232,7 @@ namespace MutualClickClient
         {
             FrmResetPassword resetPassword = new FrmResetPassword();
             resetPassword.ShowDialog();
+            resetPassword.Dispose();
         }
 
         private void LocalLogin()
@@ -365,6 +366,7 @@ namespace MutualClickClient
             }
             FrmRegister register = new FrmRegister();
             DialogResult dr = register.ShowDialog();
+            register.Dispose();
             if (dr == DialogResult.OK)
             {
                 this.txt_user.Text = AppContext.UserName;

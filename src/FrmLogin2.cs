@@ -37,7 +37,7 @@ namespace MutualClickClient
         {
 
             AppConfig.Instance.userName = txt_user.Text;
-            AppConfig.Instance.password = EncryptHelper.DESEncrypt(txt_password.Text);
+            AppConfig.Instance.password = chk_saveUserInfo.Checked ? EncryptHelper.DESEncrypt(txt_password.Text) : "";
             AppConfig.Instance.saveUserInfo = chk_saveUserInfo.Checked;
             AppConfig.Instance.isOem = cbx_isOem.Checked;
             AppConfig.Instance.Save();
@@ -47,6 +47,7 @@ namespace MutualClickClient
         {
             FrmResetPassword form2 = new FrmResetPassword();
             form2.ShowDialog();
+            form2.Dispose();
         }
 
         /// <summary>
@@ -135,6 +136,7 @@ namespace MutualClickClient
             {
                 FrmRegister reg = new FrmRegister();
                 var result = reg.ShowDialog();
+                reg.Dispose();
                 if (result == DialogResult.OK)
                 {
                     this.txt_user.Text = AppContext.UserName;

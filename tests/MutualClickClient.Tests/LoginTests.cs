@@ -92,6 +92,7 @@ namespace MutualClickClient.Tests
 
             Assert.True(LogsIn("demo", "demo123")); // 保存密码 not ticked: the name alone comes back
             instance.SetValue(null, null);
+            Assert.Equal("", AppConfig.Instance.password);
             form = new FrmLogin();
             form.Show();
             Assert.Equal("demo", Find<TextBox>(form, "txt_user").Text);

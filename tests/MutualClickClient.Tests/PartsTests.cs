@@ -61,8 +61,10 @@ namespace MutualClickClient.Tests
             form.Show();
             Find<TextBox>(form, "txt_user").Text = "demo";
             Find<TextBox>(form, "txt_password").Text = "demo123";
+            Find<CheckBox>(form, "chk_saveUserInfo").Checked = false;
             Find<CheckBox>(form, "cbx_isOem").Checked = false;
             Assert.Null(AlertOf(Find<Button>(form, "btn_login").PerformClick));
+            Assert.Equal("", AppConfig.Instance.password);
             Assert.Equal("demo", AppContext.UserMiniInfo.LoginName);
             Assert.Equal(DialogResult.OK, form.DialogResult);
         }
