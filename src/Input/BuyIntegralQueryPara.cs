@@ -8,17 +8,17 @@ namespace MutualClickClient.Input
         /// <summary>
         /// 用户Id
         /// </summary>
-        private string user1;
+        private string _user;
 
         public string user
         {
             get
             {
-                return user1;
+                return _user;
             }
             set
             {
-                user1 = value;
+                _user = value;
             }
         }
     }

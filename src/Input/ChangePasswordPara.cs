@@ -9,25 +9,25 @@ namespace MutualClickClient.Input
         /// <summary>
         /// 用户Id
         /// </summary>
-        private string id1;
+        private string _id;
         /// <summary>
         /// 新密码
         /// </summary>
-        private string newPassword1;
+        private string _newPassword;
         /// <summary>
         /// 原始密码
         /// </summary>
-        private string oldPassword1;
+        private string _oldPassword;
 
         public string id
         {
             get
             {
-                return id1;
+                return _id;
             }
             set
             {
-                id1 = value;
+                _id = value;
             }
         }
 
@@ -35,11 +35,11 @@ namespace MutualClickClient.Input
         {
             get
             {
-                return newPassword1;
+                return _newPassword;
             }
             set
             {
-                newPassword1 = value;
+                _newPassword = value;
             }
         }
 
@@ -47,11 +47,11 @@ namespace MutualClickClient.Input
         {
             get
             {
-                return oldPassword1;
+                return _oldPassword;
             }
             set
             {
-                oldPassword1 = value;
+                _oldPassword = value;
             }
         }
 

@@ -8,25 +8,25 @@ namespace MutualClickClient.Input
 	/// </summary>
 	public class KeyQueryPara : PageRuest
 	{
-		private bool allowDisable1;
+		private bool _allowDisable;
 
-		private int clickType1;
+		private int _clickType;
 
-		private string key10;
+		private string _key;
 
-		private string key11;
+		private string _key1;
 
-		private string userName1;
+		private string _userName;
 
 		public bool allowDisable
 		{
 			get
 			{
-				return allowDisable1;
+				return _allowDisable;
 			}
 			set
 			{
-				allowDisable1 = value;
+				_allowDisable = value;
 			}
 		}
 
@@ -34,11 +34,11 @@ namespace MutualClickClient.Input
 		{
 			get
 			{
-				return clickType1;
+				return _clickType;
 			}
 			set
 			{
-				clickType1 = value;
+				_clickType = value;
 			}
 		}
 
@@ -46,11 +46,11 @@ namespace MutualClickClient.Input
 		{
 			get
 			{
-				return key10;
+				return _key;
 			}
 			set
 			{
-				key10 = value;
+				_key = value;
 			}
 		}
 
@@ -58,11 +58,11 @@ namespace MutualClickClient.Input
 		{
 			get
 			{
-				return key11;
+				return _key1;
 			}
 			set
 			{
-				key11 = value;
+				_key1 = value;
 			}
 		}
 
@@ -70,11 +70,11 @@ namespace MutualClickClient.Input
 		{
 			get
 			{
-				return userName1;
+				return _userName;
 			}
 			set
 			{
-				userName1 = value;
+				_userName = value;
 			}
 		}
 	}

@@ -9,21 +9,21 @@ namespace MutualClickClient.Input
         /// <summary>
         /// 当前页码
         /// </summary>
-        private int pageNo1;
+        private int _pageNo;
         /// <summary>
         /// 每页条数
         /// </summary>
-        private int pageSize1;
+        private int _pageSize;
 
         public int pageNo
         {
             get
             {
-                return pageNo1;
+                return _pageNo;
             }
             set
             {
-                pageNo1 = value;
+                _pageNo = value;
             }
         }
 
@@ -31,11 +31,11 @@ namespace MutualClickClient.Input
         {
             get
             {
-                return pageSize1;
+                return _pageSize;
             }
             set
             {
-                pageSize1 = value;
+                _pageSize = value;
             }
         }
 

@@ -5,23 +5,23 @@ namespace MutualClickClient.Input
     /// </summary>
     public class ResetPasswordInfo
     {
-        private string userName1;
+        private string _userName;
 
-        private string mbQuestion1;
+        private string _mbQuestion;
 
-        private string mbAnswer1;
+        private string _mbAnswer;
 
-        private string newPassword1;
+        private string _newPassword;
 
         public string userName
         {
             get
             {
-                return userName1;
+                return _userName;
             }
             set
             {
-                userName1 = value;
+                _userName = value;
             }
         }
 
@@ -29,11 +29,11 @@ namespace MutualClickClient.Input
         {
             get
             {
-                return mbQuestion1;
+                return _mbQuestion;
             }
             set
             {
-                mbQuestion1 = value;
+                _mbQuestion = value;
             }
         }
 
@@ -41,11 +41,11 @@ namespace MutualClickClient.Input
         {
             get
             {
-                return mbAnswer1;
+                return _mbAnswer;
             }
             set
             {
-                mbAnswer1 = value;
+                _mbAnswer = value;
             }
         }
 
@@ -53,11 +53,11 @@ namespace MutualClickClient.Input
         {
             get
             {
-                return newPassword1;
+                return _newPassword;
             }
             set
             {
-                newPassword1 = value;
+                _newPassword = value;
             }
         }
     }

@@ -8,30 +8,30 @@ namespace MutualClickClient.Input
         /// <summary>
         /// 登录类型
         /// </summary>
-        private int userType1;
+        private int _userType;
 
-        private string userName1;
+        private string _userName;
 
-        private string password1;
+        private string _password;
 
-        private string oemcode1;
+        private string _oemcode;
 
-        private bool firstlogin1;
+        private bool _firstlogin;
 
         /// <summary>
         /// 是否代理商
         /// </summary>
-        private bool isoem1;
+        private bool _isoem;
 
         public int userType
         {
             get
             {
-                return userType1;
+                return _userType;
             }
             set
             {
-                userType1 = value;
+                _userType = value;
             }
         }
 
@@ -39,11 +39,11 @@ namespace MutualClickClient.Input
         {
             get
             {
-                return userName1;
+                return _userName;
             }
             set
             {
-                userName1 = value;
+                _userName = value;
             }
         }
 
@@ -51,11 +51,11 @@ namespace MutualClickClient.Input
         {
             get
             {
-                return password1;
+                return _password;
             }
             set
             {
-                password1 = value;
+                _password = value;
             }
         }
 
@@ -63,11 +63,11 @@ namespace MutualClickClient.Input
         {
             get
             {
-                return oemcode1;
+                return _oemcode;
             }
             set
             {
-                oemcode1 = value;
+                _oemcode = value;
             }
         }
 
@@ -75,11 +75,11 @@ namespace MutualClickClient.Input
         {
             get
             {
-                return firstlogin1;
+                return _firstlogin;
             }
             set
             {
-                firstlogin1 = value;
+                _firstlogin = value;
             }
         }
 
@@ -87,11 +87,11 @@ namespace MutualClickClient.Input
         {
             get
             {
-                return isoem1;
+                return _isoem;
             }
             set
             {
-                isoem1 = value;
+                _isoem = value;
             }
         }
     }

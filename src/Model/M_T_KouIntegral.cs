@@ -8,31 +8,31 @@ namespace MutualClickClient.Model
     /// </summary>
     public class M_T_KouIntegral
     {
-        private int cztype0;
+        private int _cztype;
 
-        private string Id0;
+        private string _Id;
 
-        private int Integral0;
+        private int _Integral;
 
-        private string Ip0;
+        private string _Ip;
 
-        private DateTime KouTime0;
+        private DateTime _KouTime;
 
-        private string OemId0;
+        private string _OemId;
 
-        private string UserId0;
+        private string _UserId;
 
-        private string userName0;
+        private string _userName;
 
         public int cztype
         {
             get
             {
-                return cztype0;
+                return _cztype;
             }
             set
             {
-                cztype0 = value;
+                _cztype = value;
             }
         }
 
@@ -40,11 +40,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Id0;
+                return _Id;
             }
             set
             {
-                Id0 = value;
+                _Id = value;
             }
         }
 
@@ -55,11 +55,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Integral0;
+                return _Integral;
             }
             set
             {
-                Integral0 = value;
+                _Integral = value;
             }
         }
 
@@ -67,11 +67,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Ip0;
+                return _Ip;
             }
             set
             {
-                Ip0 = value;
+                _Ip = value;
             }
         }
 
@@ -83,11 +83,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return KouTime0;
+                return _KouTime;
             }
             set
             {
-                KouTime0 = value;
+                _KouTime = value;
             }
         }
 
@@ -95,11 +95,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return OemId0;
+                return _OemId;
             }
             set
             {
-                OemId0 = value;
+                _OemId = value;
             }
         }
 
@@ -107,11 +107,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return UserId0;
+                return _UserId;
             }
             set
             {
-                UserId0 = value;
+                _UserId = value;
             }
         }
 
@@ -119,11 +119,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return userName0;
+                return _userName;
             }
             set
             {
-                userName0 = value;
+                _userName = value;
             }
         }
     }

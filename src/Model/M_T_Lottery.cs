@@ -11,33 +11,33 @@ namespace MutualClickClient.Model
         /// <summary>
         /// 主键Id
         /// </summary>
-        private string Id1a;
+        private string _Id;
         /// <summary>
         /// 积分
         /// </summary>
-        private decimal Integral1a;
+        private decimal _Integral;
         /// <summary>
         /// IP地址
         /// </summary>
-        private string Ip1a;
+        private string _Ip;
         /// <summary>
         /// 摇奖时间
         /// </summary>
-        private DateTime LotteryTime1a;
+        private DateTime _LotteryTime;
         /// <summary>
         /// UserId
         /// </summary>
-        private string UserId1a;
+        private string _UserId;
 
         public string Id
         {
             get
             {
-                return Id1a;
+                return _Id;
             }
             set
             {
-                Id1a = value;
+                _Id = value;
             }
         }
 
@@ -49,11 +49,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Integral1a;
+                return _Integral;
             }
             set
             {
-                Integral1a = value;
+                _Integral = value;
             }
         }
 
@@ -61,11 +61,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Ip1a;
+                return _Ip;
             }
             set
             {
-                Ip1a = value;
+                _Ip = value;
             }
         }
 
@@ -73,11 +73,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return LotteryTime1a;
+                return _LotteryTime;
             }
             set
             {
-                LotteryTime1a = value;
+                _LotteryTime = value;
             }
         }
 
@@ -85,11 +85,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return UserId1a;
+                return _UserId;
             }
             set
             {
-                UserId1a = value;
+                _UserId = value;
             }
         }
 

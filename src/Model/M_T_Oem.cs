@@ -12,149 +12,149 @@ namespace MutualClickClient.Model
         /// <summary>
         /// url
         /// </summary>
-        private string AdUrla;
+        private string _AdUrl;
         /// <summary>
         /// 金额
         /// </summary>
-        private decimal Amta;
+        private decimal _Amt;
         /// <summary>
         /// 联系方式
         /// </summary>
-        private string Contacta;
+        private string _Contact;
         /// <summary>
         /// QQ号
         /// </summary>
-        private string ContactQQa;
+        private string _ContactQQ;
         /// <summary>
         /// 创建时间
         /// </summary>
-        private DateTime CreateTimea;
+        private DateTime _CreateTime;
         /// <summary>
         /// 创建人
         /// </summary>
-        private int cusera;
+        private int _cuser;
         /// <summary>
         /// 禁用
         /// </summary>
-        private bool Disableda;
+        private bool _Disabled;
         /// <summary>
         /// 折扣
         /// </summary>
-        private decimal Discounta;
+        private decimal _Discount;
         /// <summary>
         /// 邮箱
         /// </summary>
-        private string Emaila;
+        private string _Email;
         /// <summary>
         /// 解扣用户
         /// </summary>
-        private int eusera;
+        private int _euser;
         /// <summary>
         /// 冻结人
         /// </summary>
-        private int fusera;
+        private int _fuser;
         /// <summary>
         /// 是否属于代理客户
         /// </summary>
-        private bool hasClienta;
+        private bool _hasClient;
         /// <summary>
         /// Oemdomian
         /// </summary>
-        private string Hosta;
+        private string _Host;
         /// <summary>
         /// 主键ID
         /// </summary>
-        private string Ida;
+        private string _Id;
         /// <summary>
         /// ID路径
         /// </summary>
-        private string IdPatha;
+        private string _IdPath;
         /// <summary>
         /// 代理商登录名
         /// </summary>
-        private string LoginNamea;
+        private string _LoginName;
         /// <summary>
         /// 移动电话
         /// </summary>
-        private string Mobilea;
+        private string _Mobile;
         /// <summary>
         /// 代理商级别
         /// </summary>
-        private int OemLevela;
+        private int _OemLevel;
         /// <summary>
         /// 登录密码
         /// </summary>
-        private string Passworda;
+        private string _Password;
         /// <summary>
         ///PID 
         /// </summary>
-        private string Pida;
+        private string _Pid;
         /// <summary>
         /// 点击任务分发价格
         /// </summary>
-        private int Price_1a;
+        private int _Price_1;
         /// <summary>
         /// 关注任务分发价格
         /// </summary>
-        private int Price_2a;
+        private int _Price_2;
         /// <summary>
         /// 直点任务分发价格
         /// </summary>
-        private int Price_3a;
+        private int _Price_3;
         /// <summary>
         /// 优站任务分发价格
         /// </summary>
-        private int Price_4a;
+        private int _Price_4;
         /// <summary>
         /// 浏览任务分发价格
         /// </summary>
-        private int Price_5a;
+        private int _Price_5;
         /// <summary>
         /// 问答任务分发价格
         /// </summary>
-        private int Price_6a;
+        private int _Price_6;
         /// <summary>
         /// 修改用户
         /// </summary>
-        private int pusera;
+        private int _puser;
         /// <summary>
         /// 备用QQ1
         /// </summary>
-        private string QQ1a;
+        private string _QQ1;
         /// <summary>
         /// 备用QQ2
         /// </summary>
-        private string QQ2a;
+        private string _QQ2;
         /// <summary>
         /// 备注
         /// </summary>
-        private string Remarka;
+        private string _Remark;
         /// <summary>
         /// 代理商标题
         /// </summary>
-        private string Titlea;
+        private string _Title;
         /// <summary>
         /// 总充值数
         /// </summary>
-        private int totalcza;
+        private int _totalcz;
         /// <summary>
         /// 总下线数
         /// </summary>
-        private int totalUsera;
+        private int _totalUser;
         /// <summary>
         /// 客户端版本
         /// </summary>
-        private string Versiona;
+        private string _Version;
 
         public string AdUrl
         {
             get
             {
-                return AdUrla;
+                return _AdUrl;
             }
             set
             {
-                AdUrla = value;
+                _AdUrl = value;
             }
         }
 
@@ -167,11 +167,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Amta;
+                return _Amt;
             }
             set
             {
-                Amta = value;
+                _Amt = value;
             }
         }
 
@@ -179,11 +179,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Contacta;
+                return _Contact;
             }
             set
             {
-                Contacta = value;
+                _Contact = value;
             }
         }
 
@@ -191,11 +191,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return ContactQQa;
+                return _ContactQQ;
             }
             set
             {
-                ContactQQa = value;
+                _ContactQQ = value;
             }
         }
 
@@ -207,11 +207,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return CreateTimea;
+                return _CreateTime;
             }
             set
             {
-                CreateTimea = value;
+                _CreateTime = value;
             }
         }
 
@@ -224,11 +224,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return cusera;
+                return _cuser;
             }
             set
             {
-                cusera = value;
+                _cuser = value;
             }
         }
 
@@ -240,11 +240,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Disableda;
+                return _Disabled;
             }
             set
             {
-                Disableda = value;
+                _Disabled = value;
             }
         }
 
@@ -252,11 +252,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Discounta;
+                return _Discount;
             }
             set
             {
-                Discounta = value;
+                _Discount = value;
             }
         }
 
@@ -264,11 +264,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Emaila;
+                return _Email;
             }
             set
             {
-                Emaila = value;
+                _Email = value;
             }
         }
 
@@ -276,11 +276,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return eusera;
+                return _euser;
             }
             set
             {
-                eusera = value;
+                _euser = value;
             }
         }
 
@@ -288,11 +288,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return fusera;
+                return _fuser;
             }
             set
             {
-                fusera = value;
+                _fuser = value;
             }
         }
 
@@ -300,11 +300,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return hasClienta;
+                return _hasClient;
             }
             set
             {
-                hasClienta = value;
+                _hasClient = value;
             }
         }
 
@@ -312,11 +312,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Hosta;
+                return _Host;
             }
             set
             {
-                Hosta = value;
+                _Host = value;
             }
         }
 
@@ -324,11 +324,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Ida;
+                return _Id;
             }
             set
             {
-                Ida = value;
+                _Id = value;
             }
         }
 
@@ -336,11 +336,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return IdPatha;
+                return _IdPath;
             }
             set
             {
-                IdPatha = value;
+                _IdPath = value;
             }
         }
         /// <summary>
@@ -353,7 +353,7 @@ namespace MutualClickClient.Model
         {
             get
             {
-                switch (OemLevela)
+                switch (_OemLevel)
                 {
                     case 0:
                         return "普通代理";
@@ -372,11 +372,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return LoginNamea;
+                return _LoginName;
             }
             set
             {
-                LoginNamea = value;
+                _LoginName = value;
             }
         }
 
@@ -384,11 +384,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Mobilea;
+                return _Mobile;
             }
             set
             {
-                Mobilea = value;
+                _Mobile = value;
             }
         }
 
@@ -399,11 +399,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return OemLevela;
+                return _OemLevel;
             }
             set
             {
-                OemLevela = value;
+                _OemLevel = value;
             }
         }
 
@@ -411,11 +411,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Passworda;
+                return _Password;
             }
             set
             {
-                Passworda = value;
+                _Password = value;
             }
         }
 
@@ -423,11 +423,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Pida;
+                return _Pid;
             }
             set
             {
-                Pida = value;
+                _Pid = value;
             }
         }
 
@@ -439,11 +439,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Price_1a;
+                return _Price_1;
             }
             set
             {
-                Price_1a = value;
+                _Price_1 = value;
             }
         }
 
@@ -451,11 +451,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Price_2a;
+                return _Price_2;
             }
             set
             {
-                Price_2a = value;
+                _Price_2 = value;
             }
         }
 
@@ -463,11 +463,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Price_3a;
+                return _Price_3;
             }
             set
             {
-                Price_3a = value;
+                _Price_3 = value;
             }
         }
 
@@ -475,11 +475,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Price_4a;
+                return _Price_4;
             }
             set
             {
-                Price_4a = value;
+                _Price_4 = value;
             }
         }
 
@@ -487,11 +487,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Price_5a;
+                return _Price_5;
             }
             set
             {
-                Price_5a = value;
+                _Price_5 = value;
             }
         }
 
@@ -499,11 +499,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Price_6a;
+                return _Price_6;
             }
             set
             {
-                Price_6a = value;
+                _Price_6 = value;
             }
         }
 
@@ -511,11 +511,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return pusera;
+                return _puser;
             }
             set
             {
-                pusera = value;
+                _puser = value;
             }
         }
 
@@ -523,11 +523,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return QQ1a;
+                return _QQ1;
             }
             set
             {
-                QQ1a = value;
+                _QQ1 = value;
             }
         }
 
@@ -535,11 +535,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return QQ2a;
+                return _QQ2;
             }
             set
             {
-                QQ2a = value;
+                _QQ2 = value;
             }
         }
 
@@ -547,11 +547,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Remarka;
+                return _Remark;
             }
             set
             {
-                Remarka = value;
+                _Remark = value;
             }
         }
 
@@ -559,11 +559,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Titlea;
+                return _Title;
             }
             set
             {
-                Titlea = value;
+                _Title = value;
             }
         }
 
@@ -575,11 +575,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return totalcza;
+                return _totalcz;
             }
             set
             {
-                totalcza = value;
+                _totalcz = value;
             }
         }
 
@@ -587,11 +587,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return totalUsera;
+                return _totalUser;
             }
             set
             {
-                totalUsera = value;
+                _totalUser = value;
             }
         }
 
@@ -599,11 +599,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Versiona;
+                return _Version;
             }
             set
             {
-                Versiona = value;
+                _Version = value;
             }
         }
 

@@ -11,45 +11,45 @@ namespace MutualClickClient.Model
         /// <summary>
         /// 购买积分
         /// </summary>
-        private int Amt0a;
+        private int _Amt;
         /// <summary>
         /// 购买时间
         /// </summary>
-        private DateTime? CreateTimea;
+        private DateTime? _CreateTime;
         /// <summary>
         /// 主键
         /// </summary>
-        private string Id0a;
+        private string _Id;
         /// <summary>
         /// IP地址
         /// </summary>
-        private string Ip0a;
+        private string _Ip;
         /// <summary>
         /// 用户登录名
         /// </summary>
-        private string loginName0a;
+        private string _loginName;
         /// <summary>
         /// 用户昵称
         /// </summary>
-        private string nick0a;
+        private string _nick;
         /// <summary>
         /// OEM Id
         /// </summary>
-        private string OemId0a;
+        private string _OemId;
         /// <summary>
         /// 用户Id
         /// </summary>
-        private string UserId0a;
+        private string _UserId;
 
         public int Amt
         {
             get
             {
-                return Amt0a;
+                return _Amt;
             }
             set
             {
-                Amt0a = value;
+                _Amt = value;
             }
         }
 
@@ -60,11 +60,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return CreateTimea;
+                return _CreateTime;
             }
             set
             {
-                CreateTimea = value;
+                _CreateTime = value;
             }
         }
 
@@ -72,11 +72,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Id0a;
+                return _Id;
             }
             set
             {
-                Id0a = value;
+                _Id = value;
             }
         }
 
@@ -84,11 +84,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Ip0a;
+                return _Ip;
             }
             set
             {
-                Ip0a = value;
+                _Ip = value;
             }
         }
 
@@ -101,11 +101,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return loginName0a;
+                return _loginName;
             }
             set
             {
-                loginName0a = value;
+                _loginName = value;
             }
         }
 
@@ -113,11 +113,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return nick0a;
+                return _nick;
             }
             set
             {
-                nick0a = value;
+                _nick = value;
             }
         }
 
@@ -125,11 +125,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return OemId0a;
+                return _OemId;
             }
             set
             {
-                OemId0a = value;
+                _OemId = value;
             }
         }
 
@@ -137,11 +137,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return UserId0a;
+                return _UserId;
             }
             set
             {
-                UserId0a = value;
+                _UserId = value;
             }
         }
 

@@ -12,37 +12,37 @@ namespace MutualClickClient.Model
         /// <summary>
         /// 扣费数量
         /// </summary>
-        private int Amt1;
+        private int _Amt;
         /// <summary>
         /// 主键
         /// </summary>
-        private string Id1;
+        private string _Id;
         /// <summary>
         /// IP地址
         /// </summary>
-        private string Ip1;
+        private string _Ip;
         /// <summary>
         /// 代理商Id
         /// </summary>
-        private string OemId1;
+        private string _OemId;
         /// <summary>
         /// 扣费时间
         /// </summary>
-        private DateTime? PayTime1;
+        private DateTime? _PayTime;
         /// <summary>
         /// 原因
         /// </summary>
-        private string Reason1;
+        private string _Reason;
 
         public int Amt
         {
             get
             {
-                return Amt1;
+                return _Amt;
             }
             set
             {
-                Amt1 = value;
+                _Amt = value;
             }
         }
 
@@ -50,11 +50,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Id1;
+                return _Id;
             }
             set
             {
-                Id1 = value;
+                _Id = value;
             }
         }
 
@@ -62,11 +62,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Ip1;
+                return _Ip;
             }
             set
             {
-                Ip1 = value;
+                _Ip = value;
             }
         }
 
@@ -74,11 +74,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return OemId1;
+                return _OemId;
             }
             set
             {
-                OemId1 = value;
+                _OemId = value;
             }
         }
 
@@ -90,11 +90,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return PayTime1;
+                return _PayTime;
             }
             set
             {
-                PayTime1 = value;
+                _PayTime = value;
             }
         }
 
@@ -102,11 +102,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return Reason1;
+                return _Reason;
             }
             set
             {
-                Reason1 = value;
+                _Reason = value;
             }
         }
 

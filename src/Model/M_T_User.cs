@@ -8,70 +8,70 @@ namespace MutualClickClient.Model
     /// </summary>
     public class M_T_User
     {
-        private decimal ClickCounta;
+        private decimal _ClickCount;
 
-        private string Companya;
+        private string _Company;
 
-        private string Contacta;
+        private string _Contact;
 
-        private bool Disableda;
+        private bool _Disabled;
 
-        private string Emaila;
+        private string _Email;
 
-        private decimal HoldTimea;
+        private decimal _HoldTime;
 
-        private string Ida;
+        private string _Id;
 
-        private decimal Integrala;
+        private decimal _Integral;
 
-        private decimal InviteCounta;
+        private decimal _InviteCount;
 
-        private string InviteIda;
+        private string _InviteId;
 
-        private decimal InviteSuccessa;
+        private decimal _InviteSuccess;
 
         /// <summary>
         /// Nullable so that an account with no recorded lottery time holds null rather than a
         /// default date.
         /// </summary>
-        private DateTime? LastLotteryTimea;
+        private DateTime? _LastLotteryTime;
 
-        private string LoginNamea;
+        private string _LoginName;
 
-        private string MbAnswera;
+        private string _MbAnswer;
 
-        private string MbQuestiona;
+        private string _MbQuestion;
 
-        private string Mobilea;
+        private string _Mobile;
 
-        private int NetTypea;
+        private int _NetType;
 
-        private string Passworda;
+        private string _Password;
 
-        private int Provincea;
+        private int _Province;
 
-        private string QQa;
+        private string _QQ;
 
-        private string RegIpa;
+        private string _RegIp;
 
         /// <summary>
         /// Registration time is kept as text, and nothing here parses or checks its format.
         /// </summary>
-        private string RegTimea;
+        private string _RegTime;
 
-        private string Remarka;
+        private string _Remark;
 
-        private string Tela;
+        private string _Tel;
 
         /// <summary>
         /// Both LevelName and GetKeyPageCount use this field, so changing its range affects both.
         /// </summary>
-        private int UserLevela;
+        private int _UserLevel;
 
         /// <summary>
         /// UserTypeName labels only codes 0 to 5.
         /// </summary>
-        private int UserTypea;
+        private int _UserType;
 
         /// <summary>
         /// 点击数
@@ -80,11 +80,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.ClickCounta;
+                return this._ClickCount;
             }
             set
             {
-                this.ClickCounta = value;
+                this._ClickCount = value;
             }
         }
 
@@ -95,11 +95,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.Companya;
+                return this._Company;
             }
             set
             {
-                this.Companya = value;
+                this._Company = value;
             }
         }
 
@@ -110,11 +110,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.Contacta;
+                return this._Contact;
             }
             set
             {
-                this.Contacta = value;
+                this._Contact = value;
             }
         }
 
@@ -126,11 +126,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.Disableda;
+                return this._Disabled;
             }
             set
             {
-                this.Disableda = value;
+                this._Disabled = value;
             }
         }
 
@@ -141,11 +141,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.Emaila;
+                return this._Email;
             }
             set
             {
-                this.Emaila = value;
+                this._Email = value;
             }
         }
 
@@ -156,11 +156,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.HoldTimea;
+                return this._HoldTime;
             }
             set
             {
-                this.HoldTimea = value;
+                this._HoldTime = value;
             }
         }
 
@@ -171,11 +171,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.Ida;
+                return this._Id;
             }
             set
             {
-                this.Ida = value;
+                this._Id = value;
             }
         }
 
@@ -186,11 +186,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.Integrala;
+                return this._Integral;
             }
             set
             {
-                this.Integrala = value;
+                this._Integral = value;
             }
         }
 
@@ -201,11 +201,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.InviteCounta;
+                return this._InviteCount;
             }
             set
             {
-                this.InviteCounta = value;
+                this._InviteCount = value;
             }
         }
 
@@ -216,11 +216,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.InviteIda;
+                return this._InviteId;
             }
             set
             {
-                this.InviteIda = value;
+                this._InviteId = value;
             }
         }
 
@@ -231,11 +231,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.InviteSuccessa;
+                return this._InviteSuccess;
             }
             set
             {
-                this.InviteSuccessa = value;
+                this._InviteSuccess = value;
             }
         }
 
@@ -246,11 +246,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.LastLotteryTimea;
+                return this._LastLotteryTime;
             }
             set
             {
-                this.LastLotteryTimea = value;
+                this._LastLotteryTime = value;
             }
         }
         /// <summary>
@@ -274,11 +274,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.LoginNamea;
+                return this._LoginName;
             }
             set
             {
-                this.LoginNamea = value;
+                this._LoginName = value;
             }
         }
 
@@ -289,11 +289,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.MbAnswera;
+                return this._MbAnswer;
             }
             set
             {
-                this.MbAnswera = value;
+                this._MbAnswer = value;
             }
         }
 
@@ -304,11 +304,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.MbQuestiona;
+                return this._MbQuestion;
             }
             set
             {
-                this.MbQuestiona = value;
+                this._MbQuestion = value;
             }
         }
 
@@ -319,11 +319,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.Mobilea;
+                return this._Mobile;
             }
             set
             {
-                this.Mobilea = value;
+                this._Mobile = value;
             }
         }
 
@@ -334,11 +334,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.NetTypea;
+                return this._NetType;
             }
             set
             {
-                this.NetTypea = value;
+                this._NetType = value;
             }
         }
 
@@ -349,11 +349,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.Passworda;
+                return this._Password;
             }
             set
             {
-                this.Passworda = value;
+                this._Password = value;
             }
         }
 
@@ -364,11 +364,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.Provincea;
+                return this._Province;
             }
             set
             {
-                this.Provincea = value;
+                this._Province = value;
             }
         }
 
@@ -379,11 +379,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.QQa;
+                return this._QQ;
             }
             set
             {
-                this.QQa = value;
+                this._QQ = value;
             }
         }
 
@@ -394,11 +394,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.RegIpa;
+                return this._RegIp;
             }
             set
             {
-                this.RegIpa = value;
+                this._RegIp = value;
             }
         }
 
@@ -409,11 +409,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.RegTimea;
+                return this._RegTime;
             }
             set
             {
-                this.RegTimea = value;
+                this._RegTime = value;
             }
         }
 
@@ -424,11 +424,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.Remarka;
+                return this._Remark;
             }
             set
             {
-                this.Remarka = value;
+                this._Remark = value;
             }
         }
 
@@ -439,11 +439,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.Tela;
+                return this._Tel;
             }
             set
             {
-                this.Tela = value;
+                this._Tel = value;
             }
         }
 
@@ -454,11 +454,11 @@ namespace MutualClickClient.Model
         {
             get
             {
-                return this.UserLevela;
+                return this._UserLevel;
             }
             set
             {
-                this.UserLevela = value;
+                this._UserLevel = value;
             }
         }
 
@@ -468,10 +468,10 @@ namespace MutualClickClient.Model
         public int UserType
         {
             get{
-                return this.UserTypea;
+                return this._UserType;
             }
             set{
-                this.UserTypea = value;
+                this._UserType = value;
             }
         }
 
@@ -483,7 +483,7 @@ namespace MutualClickClient.Model
         {
             get
             {
-                switch (this.UserTypea)
+                switch (this._UserType)
                 {
                     case 0:
                         return "0-系统管理员";
@@ -511,7 +511,7 @@ namespace MutualClickClient.Model
         /// </summary>
         public int GetKeyPageCount()
         {
-            switch (this.UserLevela)
+            switch (this._UserLevel)
             {
                 case 0: return 4;
                 case 1: return 5;

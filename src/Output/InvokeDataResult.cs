@@ -5,17 +5,17 @@ namespace MutualClickClient.Output
     /// </summary>
     public class InvokeDataResult<T> : InvokeResult
     {
-        private T Data1;
+        private T _Data;
 
         public T Data
         {
             get
             {
-                return Data1;
+                return _Data;
             }
             set
             {
-                Data1 = value;
+                _Data = value;
             }
         }
     }

@@ -5,19 +5,19 @@ namespace MutualClickClient.Output
     /// </summary>
     public class InvokeResult
     {
-        private bool ok1;
+        private bool _ok;
 
-        private string msg1;
+        private string _msg;
 
         public bool ok
         {
             get
             {
-                return ok1;
+                return _ok;
             }
             set
             {
-                ok1 = value;
+                _ok = value;
             }
         }
 
@@ -25,11 +25,11 @@ namespace MutualClickClient.Output
         {
             get
             {
-                return msg1;
+                return _msg;
             }
             set
             {
-                msg1 = value;
+                _msg = value;
             }
         }
     }

@@ -7,19 +7,19 @@ namespace MutualClickClient.Output
     /// </summary>
     public class PageEntity<T>
     {
-        private List<T> rows1;
+        private List<T> _rows;
 
-        private int total1;
+        private int _total;
 
         public List<T> rows
         {
             get
             {
-                return rows1;
+                return _rows;
             }
             set
             {
-                rows1 = value;
+                _rows = value;
             }
         }
 
@@ -27,11 +27,11 @@ namespace MutualClickClient.Output
         {
             get
             {
-                return total1;
+                return _total;
             }
             set
             {
-                total1 = value;
+                _total = value;
             }
         }
     }

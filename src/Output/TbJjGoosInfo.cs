@@ -5,19 +5,19 @@ namespace MutualClickClient.Output
 	/// </summary>
 	public class TbJjGoosInfo
 	{
-		private string TBGOODSLINK10;
+		private string _TBGOODSLINK;
 
-		private string TITLE0;
+		private string _TITLE;
 
 		public string TBGOODSLINK
 		{
 			get
 			{
-				return TBGOODSLINK10;
+				return _TBGOODSLINK;
 			}
 			set
 			{
-				TBGOODSLINK10 = value;
+				_TBGOODSLINK = value;
 			}
 		}
 
@@ -25,11 +25,11 @@ namespace MutualClickClient.Output
 		{
 			get
 			{
-				return TITLE0;
+				return _TITLE;
 			}
 			set
 			{
-				TITLE0 = value;
+				_TITLE = value;
 			}
 		}
 	}

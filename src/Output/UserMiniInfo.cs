@@ -5,19 +5,19 @@ namespace MutualClickClient.Output
     /// </summary>
     public class UserMiniInfo
     {
-        private string Id1;
+        private string _Id;
 
-        private string LoginName1;
+        private string _LoginName;
 
         public string Id
         {
             get
             {
-                return Id1;
+                return _Id;
             }
             set
             {
-                Id1 = value;
+                _Id = value;
             }
         }
 
@@ -25,11 +25,11 @@ namespace MutualClickClient.Output
         {
             get
             {
-                return LoginName1;
+                return _LoginName;
             }
             set
             {
-                LoginName1 = value;
+                _LoginName = value;
             }
         }
     }
