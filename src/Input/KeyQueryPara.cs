@@ -1,5 +1,3 @@
-using MutualClickClient.Input;
-
 namespace MutualClickClient.Input
 {
 	/// <summary>

@@ -14,8 +14,7 @@ namespace MutualClickClient.Server
         {
             // Sends the page request as JSON to the "getAll" operation of the "OemPay" service and
             // returns its typed result unchanged.
-            InvokeDataResult<PageEntity<M_T_OemPay>> result = DataHelper.GetSevice<InvokeDataResult<PageEntity<M_T_OemPay>>>("OemPay", "getAll", JsonHelper.SerializeObject(para), false);
-            return result;
+            return DataHelper.GetSevice<InvokeDataResult<PageEntity<M_T_OemPay>>>("OemPay", "getAll", JsonHelper.SerializeObject(para), false);
         }
     }
 }
