@@ -221,7 +221,7 @@ namespace MutualClickClient
             info.newPassword = txt_newPassword.Text;
             // Only the user name is trimmed, so an answer or password made only of spaces still
             // counts as filled.
-            if ((((info.userName.Trim().Length != 0) && (info.mbQuestion.Length != 0)) && (info.newPassword.Length != 0)) && (info.mbAnswer.Length != 0))
+            if (info.userName.Trim().Length != 0 && info.mbQuestion.Length != 0 && info.newPassword.Length != 0 && info.mbAnswer.Length != 0)
             {
                 if (txt_newPassword2.Text != txt_newPassword.Text)
                 {
