@@ -250,7 +250,7 @@ namespace MutualClickClient
             this.pnl_buttons.Controls.Add(this.btn_resetPassword);
             this.pnl_buttons.FlowDirection = System.Windows.Forms.FlowDirection.RightToLeft;
             this.pnl_buttons.Location = new System.Drawing.Point(-44, 94);
-            this.pnl_buttons.Name = "k";
+            this.pnl_buttons.Name = "pnl_buttons";
             this.pnl_buttons.Size = new System.Drawing.Size(348, 37);
             this.pnl_buttons.TabIndex = 8;
             // 
